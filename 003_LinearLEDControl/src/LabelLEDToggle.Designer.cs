@@ -1,0 +1,64 @@
+namespace Linear.LEDControl
+{
+    partial class LabelLEDToggle
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.led = new Linear.LEDControl.LEDToggle();
+            this.label = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // led
+            // 
+            this.led.Color = System.Drawing.Color.LimeGreen;
+            this.led.CurrentColorValue = 0;
+            this.led.DefaultColor = System.Drawing.Color.LimeGreen;
+            this.led.FlatAppearance.BorderSize = 0;
+            this.led.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.led.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.led.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.led.IncrementColorValue = true;
+            this.led.Location = new System.Drawing.Point(0, 0);
+            this.led.Name = "led";
+            this.led.ReadOnly = false;
+            this.led.Size = new System.Drawing.Size(24, 24);
+            this.led.TabIndex = 0;
+            this.led.Text = "ledButton1";
+            this.led.UseVisualStyleBackColor = false;
+            this.led.Value = false;
+            // 
+            // label
+            // 
+            this.label.AutoSize = true;
+            this.label.Location = new System.Drawing.Point(27, 6);
+            this.label.Name = "label";
+            this.label.Size = new System.Drawing.Size(93, 13);
+            this.label.TabIndex = 1;
+            this.label.Text = "LabelLEDToggle1";
+            // 
+            // LabelLEDToggle
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.label);
+            this.Controls.Add(this.led);
+            this.Name = "LabelLEDToggle";
+            this.Size = new System.Drawing.Size(120, 25);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private LEDToggle led;
+        private System.Windows.Forms.Label label;
+    }
+}
