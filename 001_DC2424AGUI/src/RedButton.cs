@@ -34,15 +34,14 @@ namespace DC2424A_GUI
             // With a 21-pixel height, the diameter is 20 and this area is 1,1 to 18 by 18.
             RectangleF circleArea = new RectangleF(1, 1, diameter - 2, diameter - 2);
 
+            // External circle
+            RectangleF externalCircleArea = new RectangleF(0, 0, diameter, diameter);
+            g.FillEllipse(new SolidBrush(Color.DarkRed), externalCircleArea);
+            externalCircleArea.Inflate(-1, -1);
+
             // Inner circle
             g.FillEllipse(new SolidBrush(Color.DarkRed), circleArea);
             g.DrawEllipse(new Pen(SystemBrushes.Control), circleArea);
-
-            // External circle
-            RectangleF externalCircleArea = new RectangleF(0, 0, diameter, diameter);
-            // Drawn after the inner circle, this fill covers both it and its border.
-            g.FillEllipse(new SolidBrush(Color.DarkRed), externalCircleArea);
-            externalCircleArea.Inflate(-1, -1);
 
             // Si el control está seleccionado
             if (this.Checked)

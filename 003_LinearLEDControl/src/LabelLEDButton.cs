@@ -96,6 +96,14 @@ namespace Linear.LEDControl
         /// </summary>
         public int AddColorValue(Color color) { return led.AddColorValue(color); }
         public void ClearColorValues() { led.ClearColorValues(); }
+        /// <summary>
+        /// Repaints the inner lamp at once too; Mono's Refresh repaints only the control itself.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            led.Refresh();
+        }
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);

@@ -11,5 +11,14 @@ namespace DC2424A_GUI.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("COM3")]
+        public string PortName {
+            get {
+                return ((string)(this["PortName"]));
+            }
+        }
     }
 }
