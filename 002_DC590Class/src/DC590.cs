@@ -150,7 +150,7 @@ namespace DC590Class
 		public void write590(int deviceAddress, int regAddress, double value){
 
 			string write = "MIsS" + deviceAddress.ToString("X2") + "S" + regAddress.ToString("X2") + "S" +
-				value.ToString("X2") + "p";
+				((int)value).ToString("X2") + "p";
 			port.Write (write);
 		}
 
@@ -474,9 +474,14 @@ namespace DC590Class
 				if ((totalCount > 0) && ((btIn[0] == 'N')))
 					return 255; //return 255 given that the first part of the read is Nak, denoting a read error.
 
-				// Both buffers are cleared on every pass. Bytes already received are dropped
-				// before the next read.
-				this.clearBuffer ();
+				if (totalCount == 2)
+				{
+					int index = 0;
+					return hexBytesToByte(btIn, ref index);
+				}
+				else if (DateTime.Now > then) //check for timeout
+					return (byte) 0;
+
 				Thread.Sleep(10);
 
 			}

@@ -47,11 +47,9 @@ namespace Linear.LEDControl
 
                 m = this.L + this.L - v;
                 sv = (v - m) / v;
-                // This scales the stored H itself to 0..6, so H no longer holds the 0..1 value
-                // after this call.
-                this.H *= 6.0;
-                sextant = (int)this.H;
-                fract = this.H - sextant;
+                double h = this.H * 6.0;
+                sextant = (int)h;
+                fract = h - sextant;
                 vsf = v * sv * fract;
                 mid1 = m + vsf;
                 mid2 = v - vsf;
