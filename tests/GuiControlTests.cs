@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using DC2424A_GUI;
 using Linear.Utils;
@@ -10,13 +9,7 @@ namespace Tests
 {
     public class GuiControlTests
     {
-        // Raises a control's Click as a mouse click on it would.
-        internal static void click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        internal static Bitmap draw(Control control)
+        private static Bitmap draw(Control control)
         {
             Bitmap bitmap = new Bitmap(control.Width, control.Height);
             control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
@@ -41,13 +34,13 @@ namespace Tests
                 Assert.Equal(Cursors.Hand, cell(box, 2).Cursor);
                 Assert.Equal(Cursors.Default, cell(box, 7).Cursor);
 
-                click(cell(box, 2));
+                LEDControlTests.mouseClick(cell(box, 2));
                 Assert.Equal(0x80, box.Value);
                 Assert.Equal("0", cell(box, 2).Text);
-                click(cell(box, 0));
+                LEDControlTests.mouseClick(cell(box, 0));
                 Assert.Equal(0x81, box.Value);
                 Assert.Equal("1", cell(box, 0).Text);
-                click(cell(box, 7));
+                LEDControlTests.mouseClick(cell(box, 7));
                 Assert.Equal(0x81, box.Value);
                 Assert.Equal("1", cell(box, 7).Text);
             }

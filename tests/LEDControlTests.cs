@@ -10,7 +10,7 @@ namespace Tests
     public class LEDControlTests
     {
         // A left-button click as the window system delivers it: button down, then up.
-        private static void mouseClick(Control control)
+        internal static void mouseClick(Control control)
         {
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (int msg in new[] { 0x0201, 0x0202 })
