@@ -68,6 +68,8 @@ namespace Tests
                 Assert.Equal("AB", dc590.read_590(Address, 0x30));
                 Assert.Equal("CD", dc590.read_590(Address));
                 Assert.Equal("ABCD", dc590.read_590(Address, 0x30, 2));
+                dc590.write590(Address, 0x32, 0xEF);
+                Assert.Equal("ABCDEF", dc590.read_590(Address, 0x30, 3));
                 dc590.write590(Address, 0x30);
                 string pec = null;
                 Assert.Equal("AB", dc590.read_590_PEC(Address, ref pec));
@@ -82,6 +84,14 @@ namespace Tests
                 Assert.Null(dc590.read_590_PEC(Absent, ref pec));
                 drain(dc590);
             }
+            using (DC590 dc590 = board.Open(silent: true))
+            {
+                string pec = null;
+                Assert.Null(dc590.read_590(Address));
+                Assert.Null(dc590.read_590(Address, 0x30));
+                Assert.Null(dc590.read_590(Address, 0x30, 2));
+                Assert.Null(dc590.read_590_PEC(Address, ref pec));
+            }
         }
 
         [Fact]
@@ -92,6 +102,10 @@ namespace Tests
                 Assert.Equal("1Y", dc590.check_alert());
                 Assert.Equal(Address.ToString("X2"), dc590.alert_response(0x19));
                 Assert.Equal("0N", dc590.check_alert());
+                Assert.Equal("FF", dc590.alert_response(0x19));
+            }
+            using (DC590 dc590 = board.Open(silent: true))
+            {
                 Assert.Equal("FF", dc590.alert_response(0x19));
             }
         }

@@ -214,6 +214,10 @@ namespace DC590Class
 			// the input buffer.
 			string data = read_from_serial_port(DC590.DefaultReadTimeout);
 
+			// No reply in time is no response, and "FF" is returned in place of an address.
+			if (data == null)
+				return "FF";
+
 			// A reply starting with 'N' is treated as no response. One more byte is then consumed,
 			// and "FF" is returned in place of an address.
 			if (data [0] == 'N')
@@ -252,9 +256,9 @@ namespace DC590Class
 			
 			string data = read_from_serial_port(DC590.DefaultReadTimeout);
 			
-			// A null or empty reply makes this index throw instead of returning. An 'N' first
-			// character means the device did not acknowledge.
-			if (data [0] == 'N')
+			// No reply in time, or an 'N' first character (the device did not acknowledge),
+			// returns null.
+			if (data == null || data [0] == 'N')
 				return null;
 			else
 				return data;
@@ -278,8 +282,8 @@ namespace DC590Class
 
 			string data = read_from_serial_port(DC590.DefaultReadTimeout);
 			
-			// Returns null when the device's first reply character is 'N'.
-			if (data [0] == 'N')
+			// Returns null when no reply comes in time or the device's first reply character is 'N'.
+			if (data == null || data [0] == 'N')
 				return null;
 			
 			else
@@ -309,7 +313,7 @@ namespace DC590Class
 
 			port.Write (read_cmd); //now sacking the address again.
 
-			// numBytes equal to 2 sends "QRp". Every other value, including 3, sends "Rp".
+			// numBytes equal to 2 sends "QRp". Every other value, including 3, sends "QQRp".
 			if (numBytes == 2){ //for 16-bit registers just issue a Repeated Start
 
 				read_cmd = "QRp"; 
@@ -317,9 +321,9 @@ namespace DC590Class
 				port.Write (read_cmd); //send NACK and Repeated Start.
 			}
 
-			else{ //only difference is the repeated start first.
+			else{ //for 24-bit registers, two bytes with ACK before the last.
 
-				read_cmd = "Rp";
+				read_cmd = "QQRp";
 
 				port.Write (read_cmd);
 
@@ -327,12 +331,14 @@ namespace DC590Class
 
 
 			// Each call returns at most two ASCII characters, so the reply is built from two
-			// reads. For example, "12" plus "34" gives "1234". If either read times out, its null
-			// appends nothing.
+			// reads, and a third for 3 bytes. For example, "12" plus "34" gives "1234". If a read
+			// times out, its null appends nothing.
 			string data = read_from_serial_port(DC590.DefaultReadTimeout); //read the first 2 ASCII bytes
 			data += read_from_serial_port(DC590.DefaultReadTimeout); //read the next 2 ASCII bytes
+			if (numBytes == 3)
+				data += read_from_serial_port(DC590.DefaultReadTimeout); //read the last 2 ASCII bytes
 
-			if (data [0] == 'N')
+			if (data.Length == 0 || data [0] == 'N')
 				return null;
 			else
 				return data;
@@ -358,7 +364,7 @@ namespace DC590Class
 			// PEC is filled even when the data reply starts with 'N'. It can be null on timeout.
 			PEC = read_from_serial_port(DC590.DefaultReadTimeout);
 			
-			if (data [0] == 'N')
+			if (data == null || data [0] == 'N')
 				return null;
 			else
 				return data;
