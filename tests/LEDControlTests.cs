@@ -94,6 +94,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Lamps_AreReleasedWithTheirForm()
+        {
+            LEDButton led = new LEDButton();
+            LabelLEDButton button = new LabelLEDButton();
+            LabelLEDToggle toggle = new LabelLEDToggle();
+            Form form = new Form();
+            form.Controls.AddRange(new Control[] { led, button, toggle });
+            form.Show();
+
+            form.Close();
+            Assert.True(led.IsDisposed);
+            Assert.True(button.IsDisposed);
+            Assert.True(toggle.IsDisposed);
+        }
+
+        [Fact]
         public void ColorHSL_RoundTripsOnEveryCall()
         {
             Color color = Color.FromArgb(255, 0, 255, 0);

@@ -165,6 +165,7 @@ namespace Linear.LEDControl
             }
 
             isDisposed = true;
+            base.Dispose(disposing);
         }
 
         protected virtual Color getGradientColor(bool isEnabled)
@@ -279,9 +280,8 @@ namespace Linear.LEDControl
                 using (Pen p = new Pen(Color.Black))
                 {
                     p.DashStyle = DashStyle.Dot;
-                    // The dotted box follows the clip rectangle, so a partial repaint draws it
-                    // around the repainted area only.
-                    Rectangle r = new Rectangle(e.ClipRectangle.Location, e.ClipRectangle.Size);
+                    // The dotted box follows the control's bounds, whatever part is repainted.
+                    Rectangle r = this.ClientRectangle;
                     r.Inflate(-1, -1);
                     graphics.DrawRectangle(p, r);
                 }
@@ -318,6 +318,11 @@ namespace Linear.LEDControl
 
             // Size inner shine wrt to current control size
             this.shineRect = new RectangleF(1 + (width * 0.35f), 1 + (height * 0.275f), width * 0.375f, height * 0.375f);
+
+            // The brushes and pen of the previous size are released before new ones are made
+            bezelBrush?.Dispose();
+            ringPen?.Dispose();
+            shineBrush?.Dispose();
 
             // Create brush used for outer border
             this.bezelBrush = new LinearGradientBrush(bezelRect, Color.DimGray, Color.FromArgb(255, 230, 230, 230), -45.0f);

@@ -30,7 +30,8 @@ namespace Linear.LEDControl
         }
 
         /// <summary>
-        /// Only the inner lamp is released. The guard makes repeated calls do nothing.
+        /// The inner lamp is released, then the base releases the caption and the window handle.
+        /// The guard makes repeated calls do nothing.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -45,6 +46,7 @@ namespace Linear.LEDControl
             }
 
             isDisposed = true;
+            base.Dispose(disposing);
         }
 
         // Expose the events the LEDButton exposes.
