@@ -21,26 +21,32 @@ namespace DC2424A_GUI
             // sets the dot size.
             int smallSide = ClientRectangle.Height - 1;
             RectangleF r1 = new RectangleF(1, 1, smallSide - 2, smallSide - 2);
-            g.FillEllipse(new SolidBrush(Color.DarkRed), r1);
-            g.DrawEllipse(new Pen(SystemBrushes.Control), r1);
+            g.FillEllipse(Brushes.DarkRed, r1);
+            g.DrawEllipse(SystemPens.Control, r1);
 
 
             // Inflate(-1, -1) matches the arc to the ellipse drawn from (1, 1).
             Rectangle baseRect = new Rectangle(0, 0, smallSide , smallSide);
             baseRect.Inflate(-1, -1);
-            g.DrawArc(new Pen(SystemColors.Control, 2), baseRect, -45f, 180f);
+            using (Pen arcPen = new Pen(SystemColors.Control, 2))
+            {
+                g.DrawArc(arcPen, baseRect, -45f, 180f);
+            }
 
             if (this.Checked)
             {
                 // Shrinking by 3 per side leaves a dark red ring of 3 pixels around the black
                 // centre.
                 r1.Inflate(-3, -3);
-                g.FillEllipse(new SolidBrush(Color.Black), r1);
+                g.FillEllipse(Brushes.Black, r1);
 
             }
 
             // Caption starts 5 pixels to the right of the dot.
-            g.DrawString(Text, Font, new SolidBrush(ForeColor), smallSide + 5, 1);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+            {
+                g.DrawString(Text, Font, textBrush, smallSide + 5, 1);
+            }
 
             this.BackColor = System.Drawing.Color.LightGray;
         }

@@ -36,12 +36,12 @@ namespace DC2424A_GUI
 
             // External circle
             RectangleF externalCircleArea = new RectangleF(0, 0, diameter, diameter);
-            g.FillEllipse(new SolidBrush(Color.DarkRed), externalCircleArea);
+            g.FillEllipse(Brushes.DarkRed, externalCircleArea);
             externalCircleArea.Inflate(-1, -1);
 
             // Inner circle
-            g.FillEllipse(new SolidBrush(Color.DarkRed), circleArea);
-            g.DrawEllipse(new Pen(SystemBrushes.Control), circleArea);
+            g.FillEllipse(Brushes.DarkRed, circleArea);
+            g.DrawEllipse(SystemPens.Control, circleArea);
 
             // Si el control está seleccionado
             if (this.Checked)
@@ -49,12 +49,12 @@ namespace DC2424A_GUI
                 // Shrinking 2 pixels per side gives a 14 by 14 centre at 3,3, leaving a dark red
                 // ring.
                 circleArea.Inflate(-2, -2);
-                g.FillEllipse(new SolidBrush(Color.OrangeRed), circleArea);
+                g.FillEllipse(Brushes.OrangeRed, circleArea);
             }
             else
             {
                 circleArea.Inflate(-2, -2);
-                g.FillEllipse(new SolidBrush(Color.Black), circleArea);
+                g.FillEllipse(Brushes.Black, circleArea);
             }
 
             this.AutoSize = false;
