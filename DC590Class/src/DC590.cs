@@ -242,7 +242,6 @@ namespace DC590Class
 		/// value from the addressed register.
 		/// </summary>
 		public string read_590(int deviceAddress){
-			byte[] btIn = new byte[1];
 			port.BaseStream.Flush (); //read_from_serial_port resets
 			
 			// Setting bit 0 turns the device address into its read form. For example, 0x20 becomes
@@ -473,7 +472,7 @@ namespace DC590Class
 				}
 				catch (TimeoutException){
 					// A port timeout is reported as 0.
-					return (byte) 0;
+					return 0;
 				}
 
 				// 255 is returned as soon as the first byte received is 'N'.
@@ -486,7 +485,7 @@ namespace DC590Class
 					return hexBytesToByte(btIn, ref index);
 				}
 				else if (DateTime.Now > then) //check for timeout
-					return (byte) 0;
+					return 0;
 
 				Thread.Sleep(10);
 
@@ -550,7 +549,7 @@ namespace DC590Class
 			// "0000FFFF" gives 0x0000FFFF.
 			returnValue |= ((UInt32)hexBytesToUInt16(data, ref index)) << 16;
 			returnValue |= (hexBytesToUInt16(data, ref index));
-			return ((UInt32)returnValue);
+			return returnValue;
 		}
 
 		/// <summary>
