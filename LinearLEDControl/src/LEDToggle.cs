@@ -43,7 +43,7 @@ namespace Linear.LEDControl
 
         protected override Color getGradientColor(bool isEnabled)
         {
-            return isEnabled ? (val ? Color.White : Color.White) : Color.White;
+            return Color.White;
         }
 
         public bool Value
