@@ -41,10 +41,7 @@ namespace DC2424A_GUI
             // stays at 255.
             for (int i = 0; i < 40; ++i )
             {
-                Color current_color;
-
-                current_color = Color.FromArgb(R_val, G_val, B_val);
-                this.labelLEDButton1.DefaultColor = current_color;
+                this.labelLEDButton1.DefaultColor = Color.FromArgb(R_val, G_val, B_val);
                 this.labelLEDButton1.ClearColorValues();
                 // The loop holds the UI thread, so Refresh repaints now instead of waiting for the
                 // message loop; 40 steps of 80 ms block for about 3.2 s.
